@@ -45,9 +45,7 @@ namespace Territories {
 
 		public override void PsgData(DataTable dt)
 		{
-			// The base class receives the typed table field rather than the incoming dt, and
-			// alias_name set by that call decides which branch runs.
-			base.PsgData((DataTable)table);
+			base.PsgData(dt);
 			switch (alias_name.ToUpper())
 			{
 				case "REGION":
