@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using PsgBase;
 using Xunit;
@@ -24,6 +25,21 @@ public class TerritoriesTests {
 			Assert.Equal("Tempe", row["territorydescription"]);
 			Assert.Equal(1, row["regionid"]);
 			Assert.Equal("Eastern", row["region"]);
+		}
+	}
+
+	[Fact]
+	public void BrowserListsTerritoriesAndFiltersThem() {
+		using (var browser = new ViewGrid(typeof(Territories.Territories))) {
+			browser.Show();
+			Assert.Equal(new[] { "Territory", "Region" }, browser.grid.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
+			Assert.Equal(6, browser.grid.Rows.Count);
+
+			Find<TextBox>(browser, "territorydescription").Text = "o";
+			Find<TextBox>(browser, "region").Text = "WEST";
+			Assert.Equal(new object[] { "Phoenix", "Redmond" }, browser.grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+			Find<TextBox>(browser, "region").Text = "o'[";
+			Assert.Equal(0, browser.grid.Rows.Count);
 		}
 	}
 }

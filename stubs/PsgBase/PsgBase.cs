@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Npgsql;
 using PsgIntl;
@@ -41,9 +43,32 @@ namespace PsgBase {
 		public DataTable PsgComboTable;
 	}
 
-	public class ViewGrid : Form { }
+	// The framework's browser: every row that an editor's command answers, with the columns and filters of its PsgView.
+	public class ViewGrid : Form {
+		public DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false };
+		internal FlowLayoutPanel filters = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+		protected Base editor;
 
-	public class LookupGrid : ViewGrid, Lookup { }
+		public ViewGrid(Type editorType) {
+			Controls.Add(grid);
+			Controls.Add(filters);
+			editor = (Base)Activator.CreateInstance(editorType, this);
+			editor.PsgContext(editor);
+			editor.PsgView();
+			Text = editor.Text;
+			grid.DataSource = editor.Query(editor.PsgCommand, "null");
+		}
+
+		// Rows whose column contains each filled filter's text; like's wildcards and quotes are taken as text.
+		internal void Filter() {
+			((DataTable)grid.DataSource).DefaultView.RowFilter = string.Join(" and ", filters.Controls.OfType<TextBox>().Where(box => box.Text != "")
+				.Select(box => "[" + box.Name + "] like '%" + Regex.Replace(box.Text, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'"));
+		}
+	}
+
+	public class LookupGrid : ViewGrid, Lookup {
+		public LookupGrid(Type editorType) : base(editorType) { }
+	}
 
 	public class Base : Form, IContext {
 		protected Panel panelAntet = new Panel { Dock = DockStyle.Fill };
@@ -57,14 +82,17 @@ namespace PsgBase {
 		public string PsgCommand { get; set; }
 		public string PsgServerTableName { get; set; }
 		List<string[]> requests = new List<string[]>();
+		ViewGrid browser;
 
 		public Base() {
 			Controls.Add(panelAntet);
 		}
 
-		public Base(ViewGrid browser) : this() { }
+		public Base(ViewGrid browser) : this() {
+			this.browser = browser;
+		}
 
-		public Base(Lookup search) : this() { }
+		public Base(Lookup search) : this((ViewGrid)search) { }
 
 		protected override void OnLoad(EventArgs e) {
 			PsgContext(this);
@@ -131,8 +159,18 @@ namespace PsgBase {
 			return id.ToString();
 		}
 
-		protected void ColumnsView(DataColumn column, string caption, int width, ContentAlignment alignment, string style) { }
+		protected void ColumnsView(DataColumn column, string caption, int width, ContentAlignment alignment, string style) {
+			if (browser != null)
+				browser.grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.ColumnName, HeaderText = caption, Width = width,
+					DefaultCellStyle = { Alignment = (DataGridViewContentAlignment)alignment } });
+		}
 
-		protected void FiltersView(DataColumn column, string caption, string value, int type, string format, string style) { }
+		protected void FiltersView(DataColumn column, string caption, string value, int type, string format, string style) {
+			if (browser == null)
+				return;
+			var box = new TextBox { Name = column.ColumnName };
+			box.TextChanged += (sender, e) => browser.Filter();
+			browser.filters.Controls.AddRange(new Control[] { new Label { Text = caption, AutoSize = true }, box });
+		}
 	}
 }
