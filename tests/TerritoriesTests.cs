@@ -35,11 +35,21 @@ public class TerritoriesTests {
 			Assert.Equal(new[] { "Territory", "Region" }, browser.grid.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText));
 			Assert.Equal(6, browser.grid.Rows.Count);
 
-			Find<TextBox>(browser, "territorydescription").Text = "o";
+			Find<TextBox>(browser, "territorydescription").Text = "r";
 			Find<TextBox>(browser, "region").Text = "WEST";
-			Assert.Equal(new object[] { "Phoenix", "Redmond" }, browser.grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+			Assert.Equal("Redmond", browser.grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
 			Find<TextBox>(browser, "region").Text = "o'[";
 			Assert.Equal(0, browser.grid.Rows.Count);
+		}
+	}
+
+	[Fact]
+	public void LookupGivesTheCurrentTerritorysKeyAndDisplay() {
+		using (var lookup = new LookupGrid(typeof(Territories.Territories))) {
+			lookup.Show();
+			lookup.grid.CurrentCell = lookup.grid.Rows.Cast<DataGridViewRow>().First(row => (string)row.Cells[0].Value == "Phoenix").Cells[1];
+			Assert.Equal("85014", lookup.Key);
+			Assert.Equal("Phoenix", lookup.Display);
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace PsgBase {
 		public DataTable PsgComboTable;
 	}
 
-	// The framework's browser: every row that an editor's command answers, with the columns and filters of its PsgView.
+	// The framework's browser: the rows of an editor's command, with the columns and filters of its PsgView.
 	public class ViewGrid : Form {
 		public DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false };
 		internal FlowLayoutPanel filters = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
@@ -59,15 +59,29 @@ namespace PsgBase {
 			grid.DataSource = editor.Query(editor.PsgCommand, "null");
 		}
 
-		// Rows whose column contains each filled filter's text; like's wildcards and quotes are taken as text.
+		// Rows whose column holds each filled filter's text; wildcards and quotes are taken as text.
 		internal void Filter() {
 			((DataTable)grid.DataSource).DefaultView.RowFilter = string.Join(" and ", filters.Controls.OfType<TextBox>().Where(box => box.Text != "")
 				.Select(box => "[" + box.Name + "] like '%" + Regex.Replace(box.Text, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'"));
 		}
 	}
 
+	// The framework's lookup: a browser whose row is picked by a double click.
 	public class LookupGrid : ViewGrid, Lookup {
-		public LookupGrid(Type editorType) : base(editorType) { }
+		public LookupGrid(Type editorType) : base(editorType) {
+			grid.CellDoubleClick += (sender, e) => {
+				if (e.RowIndex >= 0)
+					DialogResult = DialogResult.OK;
+			};
+		}
+
+		public object Key => Current(editor.PsgFieldKey);
+
+		public object Display => Current(editor.PsgFieldDisplay);
+
+		object Current(string column) {
+			return ((DataRowView)grid.CurrentRow.DataBoundItem)[column];
+		}
 	}
 
 	public class Base : Form, IContext {
