@@ -10,7 +10,7 @@ namespace Territories {
 	[ViewGrid]
 	public partial class Territories : Base {
 		TerritoriesBE.TerritoriesDataTable table = new TerritoriesBE.TerritoriesDataTable();
-		TerritoriesBE.TerritoriesRow rowA = null;
+		TerritoriesBE.TerritoriesRow row = null;
 
 		public Territories() {
 			InitializeComponent();
@@ -60,7 +60,7 @@ namespace Territories {
 					table = (TerritoriesBE.TerritoriesDataTable)SetMainData(dt, table);
 					// Takes the first row as the current record, so a response with no rows throws
 					// here.
-					rowA = (TerritoriesBE.TerritoriesRow)table.Rows[0];
+					row = (TerritoriesBE.TerritoriesRow)table.Rows[0];
 					break;
 				default:
 					return;
