@@ -37,7 +37,7 @@ namespace Territories {
 			this.label1 = new PsgBase.psgLabel();
 			this.cbRegion = new PsgBase.psgComboBoxEdit();
 			this.panelAntet.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			// panelAntet
 			// 
 			this.panelAntet.Controls.Add(this.cbRegion);
@@ -115,7 +115,7 @@ namespace Territories {
 			this.Text = "Territory";
 			this.panelAntet.ResumeLayout(false);
 			this.panelAntet.PerformLayout();
-			base.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 
 		#endregion
